@@ -21,6 +21,7 @@ public class Move : MonoBehaviour
     {
         move();
         use();
+        interact();
         
       
         animator.SetFloat("Horizontal",Input.GetAxis("Horizontal"));
