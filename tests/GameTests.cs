@@ -96,6 +96,14 @@ public class GameTests
         Play("click Skin Player1", "P");
         Assert.Equal(true, Find<Animator>("Wampir").values["Hurt"]);
         Assert.Equal("interact", Play("Keypad4"));
+        // a frame with no physics step, then one with two: each key-down is handled once
+        var wampir = GameObject.Find("Wampir");
+        Find<Animator>("Wampir").values.Clear();
+        Input.keys.Add(KeyCode.I);
+        Input.keys.Add(KeyCode.Keypad4);
+        Assert.Equal("interact", Log(() => wampir.SendMessage("Update")));
+        Assert.Equal(true, Find<Animator>("Wampir").values["U"]);
+        Assert.Equal("", Log(() => { wampir.SendMessage("FixedUpdate"); wampir.SendMessage("FixedUpdate"); }));
     }
 
     [Fact]

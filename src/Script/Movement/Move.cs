@@ -15,13 +15,13 @@ public class Move : MonoBehaviour
     void Update()
     {
         ProcessInputs();
+        use();
+        interact();
     }
 
     private void FixedUpdate()
     {
         move();
-        use();
-        interact();
         
       
         animator.SetFloat("Horizontal",Input.GetAxis("Horizontal"));
