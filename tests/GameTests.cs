@@ -98,11 +98,10 @@ public class GameTests
         Assert.Equal("interact", Play("Keypad4"));
         // a frame with no physics step, then one with two: each key-down is handled once
         var wampir = GameObject.Find("Wampir");
-        Find<Animator>("Wampir").values.Clear();
         Input.keys.Add(KeyCode.I);
         Input.keys.Add(KeyCode.Keypad4);
         Assert.Equal("interact", Log(() => wampir.SendMessage("Update")));
-        Assert.Equal(true, Find<Animator>("Wampir").values["U"]);
+        Assert.Equal(true, wampir.GetComponent<Animator>().values["U"]);
         Assert.Equal("", Log(() => { wampir.SendMessage("FixedUpdate"); wampir.SendMessage("FixedUpdate"); }));
     }
 
