@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// The jobs of shared/JOBS.md, played through example/ as a player would, from the "Menu" scene.
+// The game played through example/ as a player would, from the "Menu" scene.
 public class GameTests
 {
     public GameTests()
